@@ -1,0 +1,9 @@
+namespace ManicTime.Client.TagCombinations
+{
+    /// <summary>
+    /// A stored list of tag combinations.
+    /// </summary>
+    public class TagCombinationList
+    {
+    }
+}
