@@ -14,7 +14,7 @@ namespace ManicTime.Client.Synchronization
     {
         [NotNull] private readonly GlobalAppSettings _appSettings;
         [NotNull] private readonly TimelineMasterAndReplicaChanger _changer;
-        [NotNull] [ItemNotNull] private readonly CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
+        [NotNull] private readonly CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
         private readonly Timer _checkTimer;
         [CanBeNull] private IDisposable _settingsSubscription;
         private int _checkCount;
