@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using System.Timers;
 using JetBrains.Annotations;
 using Oblatix.ManicTime.Shared.AppSettings;
+using Oblatix.ManicTime.Shared.Logging;
 using Oblatix.ManicTime.Shared.StartupServices;
 using Timer = System.Timers.Timer;
 
@@ -74,7 +75,7 @@ namespace ManicTime.Client.Synchronization
             }
             catch (Exception exception)
             {
-                Oblatix.ManicTime.Shared.Logging.ApplicationLog.WriteError(exception);
+                ApplicationLog.WriteError(exception);
             }
             finally
             {
